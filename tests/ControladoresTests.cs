@@ -57,7 +57,7 @@ namespace MDIEzample.Tests
         [Fact]
         public void GruposAddList()
         {
-            string name = "grupo " + Guid.NewGuid().ToString().Substring(0, 8);
+            string name = "grupo " + Guid.NewGuid();
             Controladores.Grupo grupo = new Controladores.Grupo();
             grupo.Insert(name);
             Assert.NotNull(Find(grupo.Select(), "nombre", name));
