@@ -71,6 +71,14 @@ namespace MDIEzample.Tests
             refused.Insert("alumno", new string('9', 21));
             Assert.True(refused.isError);
             Assert.Contains("too long", refused.errorDescription);
+            refused.Select();
+            Assert.False(refused.isError);
+
+            Controladores.Profesor profesor = new Controladores.Profesor();
+            profesor.Insert("profesor", new string('9', 21));
+            Assert.True(profesor.isError);
+            profesor.Delete(0);
+            Assert.False(profesor.isError);
 
             Controladores.Alumno next = new Controladores.Alumno();
             next.Select();

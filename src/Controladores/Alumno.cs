@@ -13,6 +13,7 @@ namespace MDIEzample.Controladores
 
         public System.Data.DataTable Select()
         {
+            this.isError = false;
             System.Data.DataTable tbl = new System.Data.DataTable();
             tbl = this.alumnos.Select();
             if (this.alumnos.isError)
@@ -24,6 +25,7 @@ namespace MDIEzample.Controladores
         }
         public void Insert(string name, string phone)
         {
+            this.isError = false;
             this.alumnos = new Modelos.Alumno(name, phone);
             this.alumnos.Insert();
             if (this.alumnos.isError)
@@ -34,6 +36,7 @@ namespace MDIEzample.Controladores
         }
         public void Update(int id, string name, string phone)
         {
+            this.isError = false;
             this.alumnos = new Modelos.Alumno(name, phone);
             this.alumnos.Update(id);
             if (this.alumnos.isError)
@@ -44,6 +47,7 @@ namespace MDIEzample.Controladores
         }
         public void Delete(int id)
         {
+            this.isError = false;
             this.alumnos.Delete(id);
             if (this.alumnos.isError)
             {

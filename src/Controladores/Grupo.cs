@@ -12,6 +12,7 @@ namespace MDIEzample.Controladores
         }
         public System.Data.DataTable Select()
         {
+            this.isError = false;
             System.Data.DataTable tbl = new System.Data.DataTable();
             tbl = this.grup.Select();
             if (this.grup.isError)
@@ -24,6 +25,7 @@ namespace MDIEzample.Controladores
 
         public void Insert(string name)
         {
+            this.isError = false;
             this.grup = new Modelos.Grupo(name);
             this.grup.Insert();
             if (this.grup.isError)

@@ -13,6 +13,7 @@ namespace MDIEzample.Controladores
         
         public System.Data.DataTable Select()
         {
+            this.isError = false;
             System.Data.DataTable tbl = new System.Data.DataTable();
             tbl = this.profesor.Select();
             if (this.profesor.isError)
@@ -24,6 +25,7 @@ namespace MDIEzample.Controladores
         }
         public void Insert(string name, string phone)
         {
+            this.isError = false;
             this.profesor = new Modelos.Profesor(name,phone);
             this.profesor.Insert();
             if (this.profesor.isError)
@@ -34,6 +36,7 @@ namespace MDIEzample.Controladores
         }
         public void Update(int id, string name, string phone)
         {
+            this.isError = false;
             this.profesor = new Modelos.Profesor(name, phone);
             this.profesor.Update(id);
             if (this.profesor.isError)
@@ -44,6 +47,7 @@ namespace MDIEzample.Controladores
         }
         public void Delete(int id)
         {
+            this.isError = false;
             this.profesor.Delete(id);
             if (this.profesor.isError)
             {

@@ -20,6 +20,7 @@ namespace MDIEzample.Modelos
 
         public System.Data.DataTable Select()
         {
+            this.isError = false;
             System.Data.DataTable tbl = Program.da.SqlQuery("select * from alumno;", new Dictionary<string, object>());
             if (Program.da.isError)
             {
@@ -47,6 +48,7 @@ namespace MDIEzample.Modelos
         }
         public void Delete(int id)
         {
+            this.isError = false;
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("id", (object)id);
             Program.da.SqlStatement("delete from alumno where id = @id", parameters);

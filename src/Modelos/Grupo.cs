@@ -18,6 +18,7 @@ namespace MDIEzample.Modelos
 
         public System.Data.DataTable Select()
         {
+            this.isError = false;
             System.Data.DataTable tbl = Program.da.SqlQuery("select * from grupo;", new Dictionary<string, object>());
             if (Program.da.isError)
             {
