@@ -50,7 +50,7 @@ namespace MDIEzample.Modelos
         {
             this.isError = false;
             Dictionary<string, object> parameters = new Dictionary<string, object>();
-            parameters.Add("id", (object)id);
+            parameters.Add("id", id);
             Program.da.SqlStatement("delete from profesor where id = @id", parameters);
             if (Program.da.isError)
             {
@@ -63,7 +63,7 @@ namespace MDIEzample.Modelos
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("name", this.name);
             parameters.Add("phone", this.phone);
-            parameters.Add("id", (object)id);
+            parameters.Add("id", id);
             Program.da.SqlStatement("update profesor set name= @name, phone=@phone where id = @id", parameters);
             if (Program.da.isError)
             {
