@@ -13,8 +13,7 @@ namespace MDIEzample.Controladores
         public System.Data.DataTable Select()
         {
             this.isError = false;
-            System.Data.DataTable tbl = new System.Data.DataTable();
-            tbl = this.grup.Select();
+            System.Data.DataTable tbl = this.grup.Select();
             if (this.grup.isError)
             {
                 this.isError = true;

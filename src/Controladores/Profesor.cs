@@ -14,8 +14,7 @@ namespace MDIEzample.Controladores
         public System.Data.DataTable Select()
         {
             this.isError = false;
-            System.Data.DataTable tbl = new System.Data.DataTable();
-            tbl = this.profesor.Select();
+            System.Data.DataTable tbl = this.profesor.Select();
             if (this.profesor.isError)
             {
                 this.isError = true;
